@@ -1,0 +1,6 @@
+public class Timer
+{
+	public static int countDownSeconds;
+	public static float guiTime;
+	public static float restSeconds;
+}

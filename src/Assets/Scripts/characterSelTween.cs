@@ -1,0 +1,4 @@
+public class characterSelTween
+{
+	public static string charSelected;
+}
