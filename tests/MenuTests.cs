@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -23,11 +22,6 @@ public class MenuTests
 	{
 		Rect r = menu.RectOf(name);
 		return r.x >= 0f && r.x < 1280f && r.y + r.height > 0f && r.y < 800f;
-	}
-
-	static int Count(Play menu, string text)
-	{
-		return Regex.Matches(menu.Out, Regex.Escape(text)).Count;
 	}
 
 	[Fact]
@@ -143,7 +137,7 @@ public class MenuTests
 		menu.Tap("BuyNoAds");
 		Assert.Contains("[billing] com.daldalor.runhorserun.unlockallhorses: not paid", menu.Out);
 		Assert.Contains("[billing] com.daldalor.runhorserun.noads: not paid", menu.Out);
-		Assert.True(Count(menu, "queryInventorySucceededEvent") > 1);
+		Assert.True(menu.Count("queryInventorySucceededEvent") > 1);
 		Assert.Equal("false", PlayerPrefs.GetString(GameEnums.Char2Unlocked));
 		Assert.Equal("", PlayerPrefs.GetString(GameEnums.NoAdsDone));
 		Step(menu, "StoreHome");
@@ -205,7 +199,7 @@ public class MenuTests
 		Step(menu, "SettingsHome");
 		Step(menu, "MenuStore");
 		menu.Tap("moregamesStore");
-		Assert.Equal(3, Count(menu, "[ads] more games would open"));
+		Assert.Equal(3, menu.Count("[ads] more games would open"));
 	}
 
 	[Fact]

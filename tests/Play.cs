@@ -1,6 +1,7 @@
 // Test helper: opens a scene of the example on fresh PlayerPrefs and drives it with the example's commands.
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -24,6 +25,11 @@ public class Play
 	}
 
 	public string Out { get { return output.ToString(); } }
+
+	public int Count(string text)
+	{
+		return Regex.Matches(Out, Regex.Escape(text)).Count;
+	}
 
 	public void Do(params string[] lines)
 	{

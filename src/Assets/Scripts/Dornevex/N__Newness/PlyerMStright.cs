@@ -271,6 +271,8 @@ public class PlyerMStright : MonoBehaviour
     }
     private void Roll()
     {
+        anim.SetBool("Roll", true);
+        StartCoroutine(SlideDown(0.9f));
     }
     public void Fall()
     {
