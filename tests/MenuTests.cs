@@ -178,14 +178,14 @@ public class MenuTests
 	{
 		Play menu = new Play("Menu");
 		menu.Do("wait 2");
-		PlayGameServices.submitScore(GSConfig.LB_1, 1234);
+		PlayGameServices.submitScore(GSConfig.LB_1, 123456789);
 		menu.Tap("acchivements");
 		Assert.Contains("[Play Games] signed in", menu.Out);
 		Assert.DoesNotContain("achievements shown", menu.Out);
 		menu.Tap("acchivements");
 		menu.Tap("leaderboards");
 		Assert.Contains("[Play Games] achievements shown", menu.Out);
-		Assert.Contains("[Play Games] leaderboard " + GSConfig.LB_1 + ", best 1234", menu.Out);
+		Assert.Contains("[Play Games] leaderboard " + GSConfig.LB_1 + ", best 123456789", menu.Out);
 	}
 
 	[Fact]
