@@ -11,7 +11,8 @@ public class SmoothFollowCs : MonoBehaviour
 	public bool runOnGround;
 	public int changeCamPosition;
 	public int distanceTraveled;
-	float startZ;
+	float runZ;
+	float lastZ;
 	float offsetZ;
 
 	void Awake()
@@ -21,7 +22,7 @@ public class SmoothFollowCs : MonoBehaviour
 
 	void Start()
 	{
-		startZ = target.position.z;
+		lastZ = target.position.z;
 		offsetZ = cam.transform.position.z - target.position.z;
 	}
 
@@ -29,7 +30,12 @@ public class SmoothFollowCs : MonoBehaviour
 	{
 		if (!horseDead)
 		{
-			distanceTraveled = (int)(target.position.z - startZ);
+			if (target.position.z > lastZ)
+			{
+				runZ += target.position.z - lastZ;
+			}
+			lastZ = target.position.z;
+			distanceTraveled = (int)runZ;
 			cam.transform.position = new Vector3(cam.transform.position.x, cam.transform.position.y, target.position.z + offsetZ);
 		}
 	}
