@@ -66,6 +66,7 @@ public static class Scenes
 		track.TryAgainGUI = Gui("TryAgainGUI", 0.4f, 0.5f).gameObject;
 		track.TryAgainGUI.SetActive(false);
 		track.saveMeGUI = Gui("saveMeGUI", 0.4f, 0.5f).gameObject;
+		track.saveMeGUI.AddComponent<saveMeCs>();
 		track.saveMeGUI.SetActive(false);
 		track.pauseButton = Gui("pauseButton", 0.9f, 0.85f);
 		track.totalKeysAva = new GameObject("totalKeysAva").AddComponent<GUIText>();

@@ -139,18 +139,25 @@ public class GameTests
 	}
 
 	[Fact]
-	public void SaveMeSetsTheHorseBackRunningSafeFromObstaclesForAWhile()
+	public void TappingSaveMeSpendsAKeyAndSetsTheHorseBackRunningSafeFromObstaclesForAWhile()
 	{
 		Play game = Run(() => PlayerPrefs.SetInt(GameEnums.keysNumber, 1));
 		game.Do("place Obstacle 300", "wait 4");
 		float z = Horse.transform.position.z;
-		Horse.restoreCartPos();
+		int distance = SmoothFollowCs.mee.distanceTraveled;
+		int runs = game.Count("plays runClip");
+		game.Tap("saveMeGUI");
+		Assert.Equal(0, PlayerPrefs.GetInt(GameEnums.keysNumber));
 		Assert.Equal(z - 240f, Horse.transform.position.z, 0);
+		Assert.True(LoopTrackCs.mee.pauseButton.gameObject.activeInHierarchy);
+		Assert.True(Gui_PlayArea.mee.gameObject.activeInHierarchy);
 		game.Do("place Obstacle " + (z - 240f + 180f), "wait 3");
 		Assert.False(Horse.StopRun);
 		Assert.False(LoopTrackCs.mee.TryAgainGUI.activeInHierarchy);
+		Assert.True(game.Count("plays runClip") > runs);
 		game.Do("place Obstacle " + (Horse.transform.position.z + 90f), "wait 1.5");
 		Assert.True(Horse.StopRun);
+		Assert.True(int.Parse(LoopTrackCs.mee.distanceTravelled.text) > distance + 240);
 	}
 
 	[Fact]
