@@ -103,7 +103,7 @@ public class GameTests
 	public void FailingWithoutKeysShowsAndSavesTheTotals()
 	{
 		Play game = Run(() => { PlayerPrefs.SetInt(GameEnums.bestDistanceNSR, 100); PlayerPrefs.SetInt(GameEnums.totalCoinsNSR, 50); });
-		game.Do("place Coin 100", "place Obstacle 300", "wait 4.5");
+		game.Do("place Coin 100", "place Obstacle 300", "place ObstacleNew 300", "wait 4.5");
 		string distance = SmoothFollowCs.mee.distanceTraveled.ToString();
 		Assert.True(LoopTrackCs.mee.TryAgainGUI.activeInHierarchy);
 		Assert.False(LoopTrackCs.mee.saveMeGUI.activeInHierarchy);

@@ -276,6 +276,10 @@ public class PlyerMStright : MonoBehaviour
     }
     public void Fall()
     {
+        if (StopRun)
+        {
+            return;
+        }
         SmoothFollowCs.mee.PlayAreaCheck();
         LoopTrackCs.mee.tryAgainSoun();
         SmoothFollowCs.mee.horseDead = true;
