@@ -213,9 +213,9 @@ public class PlyerMStright : MonoBehaviour
             if (!isGround && base.transform.position.y < -4000f)
             {
                 StartCoroutine(FallDown());
+                fallPos = myplayer.transform.position - new Vector3(0f, 2f, 0f);
                 waterPartcls.transform.position = fallPos;
                 waterPartcls.emit = true;
-                fallPos = myplayer.transform.position - new Vector3(0f, 2f, 0f);
                 feltDown = true;
                 base.transform.rigidbody.useGravity = false;
                 base.transform.position = new Vector3(base.transform.position.x, 40f, base.transform.position.z);
