@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -116,6 +117,17 @@ namespace UnityEngine
 		public void StartCoroutine(IEnumerator routine)
 		{
 			Engine.Resume(new Engine.Routine { body = routine });
+		}
+
+		public void StartCoroutine(string methodName)
+		{
+			IEnumerator body = (IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			Engine.Resume(new Engine.Routine { owner = this, name = methodName, body = body });
+		}
+
+		public void StopCoroutine(string methodName)
+		{
+			Engine.routines.RemoveAll(r => r.owner == this && r.name == methodName);
 		}
 
 		public static void Destroy(Component component)

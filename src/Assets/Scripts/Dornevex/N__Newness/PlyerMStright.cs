@@ -501,7 +501,8 @@ public class PlyerMStright : MonoBehaviour
         {
             base.audio.PlayOneShot(magnetClip);
             magnetEnabled = true;
-            StartCoroutine(magnetDelay());
+            StopCoroutine("magnetDelay");
+            StartCoroutine("magnetDelay");
         }
         if (cold.gameObject.name == "camNormalTrigger")
         {
