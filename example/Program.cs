@@ -11,7 +11,14 @@ public static class Program
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
-			Command(line);
+			try
+			{
+				Command(line);
+			}
+			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+			{
+				Command("help");
+			}
 		}
 	}
 
