@@ -352,18 +352,18 @@ public class HorseSelectionTween : MonoBehaviour
 	}
 	void menuTweenOUT ()
 	{
-		iTween.MoveTo (horseTitle.gameObject, iTween.Hash ("x", 0.25f, "y", 1.30f, "time", 0.5, "delay", 0.2, "easetype", "easeOutQuint"));
+		iTween.MoveTo (horseTitle.gameObject, iTween.Hash ("x", horseTitlePos.x, "y", 1.30f, "time", 0.5, "delay", 0.2, "easetype", "easeOutQuint"));
 		iTween.MoveTo (menuRun.gameObject, iTween.Hash ("x", -0.46f, "y", 0.59f, "time", 0.5, "delay", 0.3, "easetype", "easeOutQuint"));
 		iTween.MoveTo (oTitle.gameObject, iTween.Hash ("x", oTitlePos.x, "y", oTitlePos.y, "time", 0.5, "delay", 0.4, "easetype", "easeOutQuint"));
 		iTween.FadeTo (oTitle.gameObject, iTween.Hash ("alpha", 0, "time", 0.8, "delay", 0.1, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Text3d.gameObject, iTween.Hash ("x", 1.28f, "y", 0.6f, "time", 0.5, "delay", 0.5, "easetype", "easeOutQuint"));
-		iTween.MoveTo (acchivements.gameObject, iTween.Hash ("x", 0.07000017f, "y", 1.05f, "time", 0.5, "delay", 0.6, "easetype", "easeOutQuint"));
-		iTween.MoveTo (leaderboards.gameObject, iTween.Hash ("x", 0, "y", 1.05f, "time", 0.5, "delay", 0.7, "easetype", "easeOutQuint"));
-		iTween.MoveTo (MenuSetting.gameObject, iTween.Hash ("x", 0.015f, "y", -0.48f, "time", 0.5, "delay", 0.8, "easetype", "easeOutQuint"));
-		iTween.MoveTo (MenuStore.gameObject, iTween.Hash ("x", 0.8400002f, "y", -0.34f, "time", 0.5, "delay", 0.9, "easetype", "easeOutQuint"));
-		iTween.MoveTo (moregames.gameObject, iTween.Hash ("x", 0.89f, "y", -0.22f, "time", 0.5, "delay", 1, "easetype", "easeOutQuint"));
-		iTween.MoveTo (Menuplay.gameObject, iTween.Hash ("x", 0.8000002f, "y", -0.59f, "time", 0.5, "delay", 1.1, "easetype", "easeOutQuint"));
-		iTween.MoveTo (menuStick.gameObject, iTween.Hash ("x", 0.84f, "y", -1.21f, "time", 0.5, "delay", 1.2, "easetype", "easeOutQuint"));
+		iTween.MoveTo (acchivements.gameObject, iTween.Hash ("x", acchivementsPos.x, "y", 1.05f, "time", 0.5, "delay", 0.6, "easetype", "easeOutQuint"));
+		iTween.MoveTo (leaderboards.gameObject, iTween.Hash ("x", leaderboardsPos.x, "y", 1.05f, "time", 0.5, "delay", 0.7, "easetype", "easeOutQuint"));
+		iTween.MoveTo (MenuSetting.gameObject, iTween.Hash ("x", MenuSettingPos.x, "y", -0.48f, "time", 0.5, "delay", 0.8, "easetype", "easeOutQuint"));
+		iTween.MoveTo (MenuStore.gameObject, iTween.Hash ("x", MenuStorePos.x, "y", -0.34f, "time", 0.5, "delay", 0.9, "easetype", "easeOutQuint"));
+		iTween.MoveTo (moregames.gameObject, iTween.Hash ("x", moregamesPos.x, "y", -0.22f, "time", 0.5, "delay", 1, "easetype", "easeOutQuint"));
+		iTween.MoveTo (Menuplay.gameObject, iTween.Hash ("x", MenuplayPos.x, "y", -0.59f, "time", 0.5, "delay", 1.1, "easetype", "easeOutQuint"));
+		iTween.MoveTo (menuStick.gameObject, iTween.Hash ("x", menuStickPos.x, "y", -1.21f, "time", 0.5, "delay", 1.2, "easetype", "easeOutQuint"));
 	}
 
 	void selectHorseIN ()
@@ -417,14 +417,14 @@ public class HorseSelectionTween : MonoBehaviour
 
 	void selectHorseOUT ()
 	{
-		iTween.MoveTo (selectHorseBoard.gameObject, iTween.Hash ("x", 0.1832552f, "y", 0.99f, "time", 0.5, "delay", 0.1, "easetype", "easeOutQuint"));
+		iTween.MoveTo (selectHorseBoard.gameObject, iTween.Hash ("x", selectHorseBoardPos.x, "y", 0.99f, "time", 0.5, "delay", 0.1, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Horse1GUI.gameObject, iTween.Hash ("x", 1.07f, "y", Horse1GUIPos.y, "time", 0.5, "delay", 0.3, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Horse2GUI.gameObject, iTween.Hash ("x", 1.07f, "y", Horse2GUIPos.y, "time", 0.5, "delay", 0.3, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Horse3GUI.gameObject, iTween.Hash ("x", 1.07f, "y", Horse3GUIPos.y, "time", 0.5, "delay", 0.3, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Horse4GUI.gameObject, iTween.Hash ("x", 1.07f, "y", Horse4GUIPos.y, "time", 0.5, "delay", 0.3, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Horse5GUI.gameObject, iTween.Hash ("x", 1.07f, "y", Horse5GUIPos.y, "time", 0.5, "delay", 0.3, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Horse6GUI.gameObject, iTween.Hash ("x", 1.07f, "y", Horse6GUIPos.y, "time", 0.5, "delay", 0.3, "easetype", "easeOutQuint"));
-		iTween.MoveTo (next.gameObject, iTween.Hash ("x", 0.9012551f, "y", -0.13f, "time", 0.5, "delay", 0.6, "easetype", "easeOutQuint"));
+		iTween.MoveTo (next.gameObject, iTween.Hash ("x", nextPos.x, "y", -0.13f, "time", 0.5, "delay", 0.6, "easetype", "easeOutQuint"));
 		iTween.MoveTo (previous.gameObject, iTween.Hash ("x", -0.13f, "y", -0.13f, "time", 0.5, "delay", 0.7, "easetype", "easeOutQuint"));
 		iTween.MoveTo (Selectionplay.gameObject, iTween.Hash ("x", 0.44f, "y", -0.49f, "time", 0.5, "delay", 0.9, "easetype", "easeOutQuint"));
 		iTween.MoveTo (SelectionHome.gameObject, iTween.Hash ("x", 0.599f, "y", -0.49f, "time", 0.5, "delay", 1, "easetype", "easeOutQuint"));

@@ -308,7 +308,7 @@ public class PlyerMStright : MonoBehaviour
         anim.SetBool("Dead", false);
         base.transform.position = new Vector3(base.transform.position.x, 15f, base.transform.position.z - 240f);
         StopRun = false;
-        base.rigidbody.velocity = new Vector3(0f, 0f, 0f);
+        base.rigidbody.velocity = Vector3.zero;
         CancelInvoke("notClickedSaveMe");
         GameTesting = true;
         Invoke("stopGameTesting", 3.5f);
