@@ -36,9 +36,9 @@ namespace UnityEngine
 			T component = new T();
 			component.gameObject = this;
 			components.Add(component);
-			if (component is MonoBehaviour)
+			if (component is MonoBehaviour script)
 			{
-				Engine.Send((MonoBehaviour)(object)component, "Awake");
+				Engine.Send(script, "Awake");
 			}
 			return component;
 		}
