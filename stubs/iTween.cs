@@ -51,7 +51,7 @@ public class iTween : MonoBehaviour
 		if (!running)
 		{
 			running = true;
-			gameObject.components.RemoveAll(c => c is iTween && c != this && ((iTween)c).running && ((iTween)c).kind == kind);
+			gameObject.components.RemoveAll(c => c is iTween other && other != this && other.running && other.kind == kind);
 			from = Read();
 		}
 		float time = Get("time", 1f);
