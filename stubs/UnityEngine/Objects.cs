@@ -47,9 +47,9 @@ namespace UnityEngine
 		{
 			foreach (Component component in components)
 			{
-				if (component is T)
+				if (component is T found)
 				{
-					return (T)component;
+					return found;
 				}
 			}
 			return null;
