@@ -21,7 +21,7 @@ public class MenuTests
 	static bool OnScreen(Play menu, string name)
 	{
 		Rect r = menu.RectOf(name);
-		return r.x >= 0f && r.x < 1280f && r.y + r.height > 0f && r.y < 800f;
+		return r.x >= 0f && r.x < Screen.width && r.y + r.height > 0f && r.y < Screen.height;
 	}
 
 	[Fact]
